@@ -200,7 +200,7 @@ try{
 CEnhancedObject=new EnhancedControls.CEnhancedObject(this);
 Other=new Other.Other(this);
 tdRunning=Thread.CurrentThread;
-b4pdir=System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);cPPC="true";if(b4pdir.StartsWith("file:\\")){b4pdir=b4pdir.Remove(0,6);if(System.Environment.OSVersion.Platform!=System.PlatformID.WinCE){cPPC="false";}}
+b4pdir=System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);cPPC="true";if(b4pdir.StartsWith("file:")){b4pdir=b4pdir.Remove(0,b4pdir.StartsWith("file:\\")?6:5);if(System.Environment.OSVersion.Platform!=System.PlatformID.WinCE){cPPC="false";}}
 var__main_args=args;
 initialize();
 _globals();
@@ -318,4 +318,103 @@ string __main_btnbasic2_click() {
 try{__main_frmbasic.show();
 return "";
 }catch(Exception _ex){ShowError(_ex,"__main_btnbasic2_click");return "";}}
+void initialize(){
+cul=System.Globalization.CultureInfo.InvariantCulture;
+__main_objemy=new ArrayList();
+__main_ilicons=new ArrayList(new string[]{"basic.png","drink.png","timetable.png","report.png","add.png","delete.png","edit.png","close.png","ok.png"});
+__main_frmabout=frm("frmAbout");__main_frmdrink=frm("frmDrink");__main_frmtimetable=frm("frmTimetable");__main_frmbasic=frm("frmBasic");__main_frmreport=frm("frmReport");
+__main_lbabout=ctl(new EnhancedControls.CEnhancedLabel(),"lbAbout",__main_frmabout,"O programu",5,4,230,20);
+__main_lbalc=ctl(new EnhancedControls.CEnhancedLabel(),"lbAlc",__main_frmabout,"AlcControl 2.0",5,36,230,20);
+__main_image1=ctl(new EnhancedControls.CEnhancedImage(),"image1",__main_frmabout,"",5,62,48,48);
+__main_label7=ctl(new EnhancedControls.CEnhancedLabel(),"label7",__main_frmabout,"Hladina alkoholu v krvi",60,62,175,20);
+__main_label8=ctl(new EnhancedControls.CEnhancedLabel(),"label8",__main_frmabout,"Verze 2.0 pro Pocket PC",60,84,175,20);
+__main_label9=ctl(new EnhancedControls.CEnhancedLabel(),"label9",__main_frmabout,"Výpočet podle Widmarkova vzorce.",5,116,230,34);
+__main_label10=ctl(new EnhancedControls.CEnhancedLabel(),"label10",__main_frmabout,"Výsledky jsou jen orientační. Po alkoholu neřiďte!",5,152,230,34);
+__main_label11=ctl(new EnhancedControls.CEnhancedLabel(),"label11",__main_frmabout,"Více na webu:",5,192,230,20);
+__main_bthyperlink=ctl(new EnhancedControls.CEnhancedImageButton(),"btHyperlink",__main_frmabout,"http://software.example",5,214,230,24);
+__main_mnok=mnu("mnOk",__main_frmabout.Menu,"OK");
+__main_lbdrinks=ctl(new EnhancedControls.CEnhancedLabel(),"lbDrinks",__main_frmdrink,"Nápoje",5,4,230,20);
+__main_plokno=ctl(new EnhancedControls.CEnhancedPanel(),"plOkno",__main_frmdrink,"",10,40,220,150);__main_plokno.BorderStyle=BorderStyle.FixedSingle;__main_plokno.Visible=false;
+__main_lbadd=ctl(new EnhancedControls.CEnhancedLabel(),"lbAdd",__main_plokno,"Přidat nápoj",5,4,210,20);
+__main_label1=ctl(new EnhancedControls.CEnhancedLabel(),"label1",__main_plokno,"Název:",5,32,85,20);
+__main_tbdrinknn=ctl(new EnhancedControls.CEnhancedTextBox(),"tbDrinkNN",__main_plokno,"",95,30,115,22);
+__main_label5=ctl(new EnhancedControls.CEnhancedLabel(),"label5",__main_plokno,"Alkohol [%]:",5,60,85,20);
+__main_tbdrinkna=ctl(new EnhancedControls.CEnhancedTextBox(),"tbDrinkNA",__main_plokno,"",95,58,115,22);
+__main_label6=ctl(new EnhancedControls.CEnhancedLabel(),"label6",__main_plokno,"Objem [ml]:",5,88,85,20);
+__main_tbdrinkno=ctl(new EnhancedControls.CEnhancedTextBox(),"tbDrinkNO",__main_plokno,"",95,86,115,22);
+__main_btnok=ctl(new EnhancedControls.CEnhancedImageButton(),"btnOK",__main_plokno,"OK",20,114,85,30);
+__main_btnclose=ctl(new EnhancedControls.CEnhancedImageButton(),"btnClose",__main_plokno,"Zavřít",115,114,85,30);
+__main_tbldrinks=ctl(new EnhancedControls.CEnhancedTable(this),"tblDrinks",__main_frmdrink,"",0,32,240,166);
+__main_btnadd=ctl(new EnhancedControls.CEnhancedImageButton(),"btnAdd",__main_frmdrink,"Přidat",0,200,80,32);
+__main_btnedit=ctl(new EnhancedControls.CEnhancedImageButton(),"btnEdit",__main_frmdrink,"Upravit",80,200,80,32);
+__main_btndelete=ctl(new EnhancedControls.CEnhancedImageButton(),"btnDelete",__main_frmdrink,"Smazat",160,200,80,32);
+__main_plicons1=ctl(new EnhancedControls.CEnhancedPanel(),"plIcons1",__main_frmdrink,"",0,236,240,32);
+__main_btnbasic1=ctl(new EnhancedControls.CEnhancedImageButton(),"btnBasic1",__main_plicons1,"Údaje",0,0,60,32);
+__main_btndrink1=ctl(new EnhancedControls.CEnhancedImageButton(),"btnDrink1",__main_plicons1,"Nápoje",60,0,60,32);
+__main_btntimetable1=ctl(new EnhancedControls.CEnhancedImageButton(),"btnTimetable1",__main_plicons1,"Rozpis",120,0,60,32);
+__main_btnreport1=ctl(new EnhancedControls.CEnhancedImageButton(),"btnReport1",__main_plicons1,"Graf",180,0,60,32);
+__main_mnexit1=mnu("mnExit1",__main_frmdrink.Menu,"Konec");__main_mnnapoveda1=mnu("mnNapoveda1",__main_frmdrink.Menu,"Nápověda");
+__main_mnhelp1=mnu("mnHelp1",__main_mnnapoveda1,"Nápověda");__main_mnabout1=mnu("mnAbout1",__main_mnnapoveda1,"O programu");
+__main_lbtimetable=ctl(new EnhancedControls.CEnhancedLabel(),"lbTimetable",__main_frmtimetable,"Časový rozpis",5,4,230,20);
+__main_cbhh=ctl(new EnhancedControls.CEnhancedCombo(),"cbHH",__main_frmtimetable,"",1,36,38,22);
+for(int i=0;i<24;i++){__main_cbhh.Items.Add(i.ToString(cul));}
+__main_cbmm=ctl(new EnhancedControls.CEnhancedCombo(),"cbMM",__main_frmtimetable,"",40,36,38,22);
+for(int i=0;i<60;i+=5){__main_cbmm.Items.Add(i.ToString(cul));}
+__main_cbnapoj=ctl(new EnhancedControls.CEnhancedCombo(),"cbNapoj",__main_frmtimetable,"",79,36,72,22);
+__main_cbobjem=ctl(new EnhancedControls.CEnhancedCombo(),"cbObjem",__main_frmtimetable,"",152,36,46,22);
+__main_btnaddd=ctl(new EnhancedControls.CEnhancedImageButton(),"btnAddD",__main_frmtimetable,"+",199,32,20,30);
+__main_btndeleted=ctl(new EnhancedControls.CEnhancedImageButton(),"btnDeleteD",__main_frmtimetable,"-",219,32,20,30);
+__main_tbltimetable=ctl(new EnhancedControls.CEnhancedTable(this),"tblTimetable",__main_frmtimetable,"",0,66,240,168);
+__main_plicons2=ctl(new EnhancedControls.CEnhancedPanel(),"plIcons2",__main_frmtimetable,"",0,236,240,32);
+__main_btnbasic2=ctl(new EnhancedControls.CEnhancedImageButton(),"btnBasic2",__main_plicons2,"Údaje",0,0,60,32);
+__main_btndrink2=ctl(new EnhancedControls.CEnhancedImageButton(),"btnDrink2",__main_plicons2,"Nápoje",60,0,60,32);
+__main_btntimetable2=ctl(new EnhancedControls.CEnhancedImageButton(),"btnTimetable2",__main_plicons2,"Rozpis",120,0,60,32);
+__main_btnreport2=ctl(new EnhancedControls.CEnhancedImageButton(),"btnReport2",__main_plicons2,"Graf",180,0,60,32);
+__main_mnexit2=mnu("mnExit2",__main_frmtimetable.Menu,"Konec");__main_mnnapoveda2=mnu("mnNapoveda2",__main_frmtimetable.Menu,"Nápověda");
+__main_mnhelp2=mnu("mnHelp2",__main_mnnapoveda2,"Nápověda");__main_mnabout2=mnu("mnAbout2",__main_mnnapoveda2,"O programu");
+__main_lbbasic=ctl(new EnhancedControls.CEnhancedLabel(),"lbBasic",__main_frmbasic,"Základní údaje",5,4,230,20);
+__main_label2=ctl(new EnhancedControls.CEnhancedLabel(),"label2",__main_frmbasic,"Pohlaví:",5,38,90,20);
+__main_cbgender=ctl(new EnhancedControls.CEnhancedCombo(),"cbGender",__main_frmbasic,"",100,36,135,22);__main_cbgender.Items.AddRange(new object[]{"Muž","Žena"});
+__main_label3=ctl(new EnhancedControls.CEnhancedLabel(),"label3",__main_frmbasic,"Hmotnost:",5,68,90,20);
+__main_tbweight=ctl(new EnhancedControls.CEnhancedTextBox(),"tbWeight",__main_frmbasic,"",100,66,75,22);
+__main_cbjednotkah=ctl(new EnhancedControls.CEnhancedCombo(),"cbJednotkaH",__main_frmbasic,"",180,66,55,22);__main_cbjednotkah.Items.AddRange(new object[]{"kg","lb"});
+__main_label4=ctl(new EnhancedControls.CEnhancedLabel(),"label4",__main_frmbasic,"Postava:",5,98,90,20);
+__main_cbbodytype=ctl(new EnhancedControls.CEnhancedCombo(),"cbBodyType",__main_frmbasic,"",100,96,135,22);__main_cbbodytype.Items.AddRange(new object[]{"Štíhlá","Střední","Silná"});
+__main_cbxini=ctl(new EnhancedControls.CEnhancedCheckBox(),"cbxIni",__main_frmbasic,"",5,152,20,20);
+__main_lbini=ctl(new EnhancedControls.CEnhancedLabel(),"lbIni",__main_frmbasic,"Zapamatovat údaje při ukončení",28,154,207,20);
+__main_plicons=ctl(new EnhancedControls.CEnhancedPanel(),"plIcons",__main_frmbasic,"",0,236,240,32);
+__main_btnbasic=ctl(new EnhancedControls.CEnhancedImageButton(),"btnBasic",__main_plicons,"Údaje",0,0,60,32);
+__main_btndrink=ctl(new EnhancedControls.CEnhancedImageButton(),"btnDrink",__main_plicons,"Nápoje",60,0,60,32);
+__main_btntimetable=ctl(new EnhancedControls.CEnhancedImageButton(),"btnTimetable",__main_plicons,"Rozpis",120,0,60,32);
+__main_btnreport=ctl(new EnhancedControls.CEnhancedImageButton(),"btnReport",__main_plicons,"Graf",180,0,60,32);
+__main_mnexit=mnu("mnExit",__main_frmbasic.Menu,"Konec");__main_mnnapoveda=mnu("mnNapoveda",__main_frmbasic.Menu,"Nápověda");
+__main_mnhelp=mnu("mnHelp",__main_mnnapoveda,"Nápověda");__main_mnabout=mnu("mnAbout",__main_mnnapoveda,"O programu");
+__main_lbreport=ctl(new EnhancedControls.CEnhancedLabel(),"lbReport",__main_frmreport,"Graf",5,4,230,20);
+__main_tblhladiny=ctl(new EnhancedControls.CEnhancedTable(this),"tblHladiny",__main_frmreport,"",0,35,240,145);__main_tblhladiny.Visible=false;
+__main_label12=ctl(new EnhancedControls.CEnhancedLabel(),"label12",__main_frmreport,"Max. hladina [‰]:",5,188,140,20);
+__main_lbmaxh=ctl(new EnhancedControls.CEnhancedLabel(),"lbMaxH",__main_frmreport,"",150,188,85,20);
+__main_label13=ctl(new EnhancedControls.CEnhancedLabel(),"label13",__main_frmreport,"Střízlivý v:",5,210,140,20);
+__main_lbztime=ctl(new EnhancedControls.CEnhancedLabel(),"lbZTime",__main_frmreport,"",150,210,85,20);
+__main_plicons3=ctl(new EnhancedControls.CEnhancedPanel(),"plIcons3",__main_frmreport,"",0,236,240,32);
+__main_btnbasic3=ctl(new EnhancedControls.CEnhancedImageButton(),"btnBasic3",__main_plicons3,"Údaje",0,0,60,32);
+__main_btndrink3=ctl(new EnhancedControls.CEnhancedImageButton(),"btnDrink3",__main_plicons3,"Nápoje",60,0,60,32);
+__main_btntimetable3=ctl(new EnhancedControls.CEnhancedImageButton(),"btnTimetable3",__main_plicons3,"Rozpis",120,0,60,32);
+__main_btnreport3=ctl(new EnhancedControls.CEnhancedImageButton(),"btnReport3",__main_plicons3,"Graf",180,0,60,32);
+__main_mnexit3=mnu("mnExit3",__main_frmreport.Menu,"Konec");__main_mnnapoveda3=mnu("mnNapoveda3",__main_frmreport.Menu,"Nápověda");
+__main_mnhelp3=mnu("mnHelp3",__main_mnnapoveda3,"Nápověda");__main_mnabout3=mnu("mnAbout3",__main_mnnapoveda3,"O programu");
+foreach(string s in "frmabout frmbasic frmdrink frmtimetable frmreport".Split(' ')){AddRuntimeEvent("__main_"+s,"Show","__main_"+s+"_show");}
+foreach(string s in "frmbasic frmdrink frmtimetable frmreport".Split(' ')){AddRuntimeEvent("__main_"+s,"Close","__main_"+s+"_close");}
+foreach(string s in ("bthyperlink mnok btnok btnclose btnadd btnedit btndelete btnbasic1 btntimetable1 btnreport1 mnexit1 mnhelp1 mnabout1 btnaddd btndeleted btnbasic2 btndrink2 btnreport2 mnexit2 mnhelp2 mnabout2 "
++"btndrink btntimetable btnreport mnexit mnhelp mnabout btnbasic3 btndrink3 btntimetable3 mnexit3 mnhelp3 mnabout3").Split(' ')){AddRuntimeEvent("__main_"+s,"Click","__main_"+s+"_click");}
+AddRuntimeEvent("__main_tbweight","GotFocus","__main_tbweight_gotfocus");AddRuntimeEvent("__main_tbweight","LostFocus","__main_tbweight_lostfocus");
+AddRuntimeEvent("__main_cbnapoj","SelectionChanged","__main_cbnapoj_selectionchanged");}
+EnhancedControls.CEnhancedForm frm(string name){
+EnhancedControls.CEnhancedForm f=new EnhancedControls.CEnhancedForm(this);f.Name=name;f.Text="AlcControl 2.0";
+htControls.Add("__main_"+name.ToLower(cul),f);return f;}
+T ctl<T>(T c,string name,Control parent,string text,int x,int y,int w,int h) where T:Control{
+c.Name=name;c.Text=text;c.SetBounds(x,y,w,h);parent.Controls.Add(c);
+htControls.Add("__main_"+name.ToLower(cul),c);return c;}
+EnhancedControls.CEnhancedMenu mnu(string name,Menu parent,string text){
+EnhancedControls.CEnhancedMenu m=new EnhancedControls.CEnhancedMenu();m.Name=name;m.Text=text;parent.MenuItems.Add(m);
+htControls.Add("__main_"+name.ToLower(cul),m);return m;}
 	}}
