@@ -194,7 +194,11 @@ namespace Dbasic.EnhancedControls
         {
             object[] row = new object[values.Length];
             for (int i = 0; i < values.Length; i++) row[i] = Typed(i, values[i]);
+            // Mono's DataGrid breaks its current cell when the first row comes while it is bound: it is bound again after.
+            bool first = dataTable.Rows.Count == 0;
+            if (first) DataSource = null;
             dataTable.Rows.Add(row);
+            if (first) DataSource = dataTable.DefaultView;
         }
 
         public object GetCell(string col, int row, bool asString)

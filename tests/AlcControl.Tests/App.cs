@@ -78,11 +78,15 @@ sealed class App : IDisposable
     public string Answer(string button)
     {
         Form box = Box();
-        Button pressed = ((Button[])box.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box))
-            .First(b => b != null && b.Text == button);
+        Button pressed = Buttons(box).First(b => b.Text == button);
         box.BeginInvoke(new Action(pressed.PerformClick));
         Wait(() => box.IsDisposed || !box.Visible);
         return Next();
+    }
+
+    static Button[] Buttons(Form box)
+    {
+        return ((Button[])box.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box)).Where(b => b != null).ToArray();
     }
 
     string Next()
@@ -94,12 +98,15 @@ sealed class App : IDisposable
 
     public bool Ended { get { return thread.Join(10000); } }
 
-    // Quits the program through its own question, answering Yes.
+    // Quits the program through its own question, answering Yes (No to an error box, which then quits).
     public void Dispose()
     {
-        if (!thread.IsAlive) return;
-        if (Box() == null) Act(() => main.Close());
-        while (Box() != null) Answer(Box().Text == "Basic4ppc" ? "No" : "Yes");
+        for (int i = 0; i < 10 && thread.IsAlive; i++)
+        {
+            Form box = Box();
+            if (box == null) Act(() => main.Close());
+            else Answer(box.Text == "Basic4ppc" ? "No" : Buttons(box).Any(b => b.Text == "Yes") ? "Yes" : "OK");
+        }
         thread.Join(10000);
     }
 }
