@@ -1,7 +1,6 @@
 // Stand-in for Basic4ppc's runtime library Dbasic.EnhancedControls (outside code, written from its callers in src/).
 using System;
 using System.Collections;
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -42,7 +41,7 @@ namespace Dbasic.EnhancedControls
         }
     }
 
-    // The values an event hands to its sub, as strings.
+    // The values an event hands to its sub.
     public class SubArgs : EventArgs
     {
         public readonly object[] Values;
@@ -51,6 +50,8 @@ namespace Dbasic.EnhancedControls
 
     public class CEnhancedForm : Form, IEnhancedControl
     {
+        // The Pocket PC's screen under the title bar and the menu.
+        static readonly Rectangle Area = new Rectangle(0, 0, 240, 268);
         public bool cancelClose;
         public Graphics graphics;
         public Graphics foreGraphics;
@@ -65,14 +66,14 @@ namespace Dbasic.EnhancedControls
             StartPosition = FormStartPosition.Manual;
             Location = new Point(0, 0);
             Menu = new MainMenu();
-            background = new Bitmap(240, 268);
+            background = new Bitmap(Area.Width, Area.Height);
             graphics = Graphics.FromImage(background);
             graphics.Clear(BackColor);
         }
 
         protected override void OnLoad(EventArgs e)
         {
-            ClientSize = new Size(240, 268);
+            ClientSize = Area.Size;
             base.OnLoad(e);
         }
 
@@ -87,7 +88,7 @@ namespace Dbasic.EnhancedControls
             set
             {
                 if (!value || foreground != null) return;
-                foreground = new Bitmap(240, 268);
+                foreground = new Bitmap(Area.Width, Area.Height);
                 foreGraphics = Graphics.FromImage(foreground);
                 foreGraphics.Clear(prog.transColor);
             }
@@ -125,9 +126,11 @@ namespace Dbasic.EnhancedControls
         {
             e.Graphics.DrawImageUnscaled(background, 0, 0);
             if (foreground == null) return;
-            ImageAttributes clear = new ImageAttributes();
-            clear.SetColorKey(prog.transColor, prog.transColor);
-            e.Graphics.DrawImage(foreground, new Rectangle(0, 0, 240, 268), 0, 0, 240, 268, GraphicsUnit.Pixel, clear);
+            using (ImageAttributes clear = new ImageAttributes())
+            {
+                clear.SetColorKey(prog.transColor, prog.transColor);
+                e.Graphics.DrawImage(foreground, Area, 0, 0, Area.Width, Area.Height, GraphicsUnit.Pixel, clear);
+            }
         }
 
         public void line(Graphics g, int x1, int y1, int x2, int y2, Color color, bool box, bool fill)

@@ -114,4 +114,17 @@ public class TimetableTests
             Assert.True(Count(shot, new Rectangle(5, 152, 11, 16), c => c.R < 200) > 5);
         }
     }
+
+    [Fact]
+    public void ReportCountsADrinkAfterMidnightOnTheNextDay()
+    {
+        using (App app = new App())
+        {
+            app.Click("frmBasic", "btnTimetable");
+            Add(app, 23, 0, 1);
+            Add(app, 1, 0, 1);
+            app.Click("frmTimetable", "btnReport2");
+            Assert.Equal(new[] { "0.42", "4:31" }, new[] { app.Text("frmReport", "lbMaxH"), app.Text("frmReport", "lbZTime") });
+        }
+    }
 }
