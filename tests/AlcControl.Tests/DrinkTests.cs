@@ -12,7 +12,7 @@ public class DrinkTests
         return app;
     }
 
-    static void Fill(App app, string name, string percent, string ml)
+    internal static void Fill(App app, string name, string percent, string ml)
     {
         app.Ui(() =>
         {

@@ -28,9 +28,7 @@ public class TimetableTests
         {
             app.Click("frmBasic", "btnDrink");
             app.Click("frmDrink", "btnAdd");
-            app.Ui(() => App.Get<TextBox>("frmDrink", "tbDrinkNN").Text = "Medovina");
-            app.Ui(() => App.Get<TextBox>("frmDrink", "tbDrinkNA").Text = "13");
-            app.Ui(() => App.Get<TextBox>("frmDrink", "tbDrinkNO").Text = "75");
+            DrinkTests.Fill(app, "Medovina", "13", "75");
             app.Click("frmDrink", "btnOK");
             DateTime before = DateTime.Now;
             app.Click("frmDrink", "btnTimetable1");
