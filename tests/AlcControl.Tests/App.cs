@@ -101,10 +101,10 @@ sealed class App : IDisposable
     // Quits the program through its own question, answering Yes (No to an error box, which then quits).
     public void Dispose()
     {
-        for (int i = 0; i < 10 && thread.IsAlive; i++)
+        for (int i = 0; i < 10 && !thread.Join(100); i++)
         {
             Form box = Box();
-            if (box == null) Act(() => main.Close());
+            if (box == null) { if (main.IsHandleCreated && !main.IsDisposed) Act(() => main.Close()); }
             else Answer(box.Text == "Basic4ppc" ? "No" : Buttons(box).Any(b => b.Text == "Yes") ? "Yes" : "OK");
         }
         thread.Join(10000);
