@@ -170,12 +170,18 @@ namespace Dbasic.EnhancedControls
         {
             this.prog = prog;
             dataTable.Locale = b4p.cul;
+            // Names that differ in case are two keys, as the program compares them.
+            dataTable.CaseSensitive = true;
             dataTable.DefaultView.AllowNew = false;
+            // The device's table keeps its rows in the order they came: the report starts at the first.
+            AllowSorting = false;
             ReadOnly = true;
             CaptionVisible = false;
             style.MappingName = dataTable.TableName;
             TableStyles.Add(style);
             DataSource = dataTable.DefaultView;
+            // Mono's DataGrid fails and stops taking a current row when the current row is the last and goes: it moves up first.
+            dataTable.RowDeleting += (s, e) => { int last = dataTable.DefaultView.Count - 1; if (IsHandleCreated && CurrentRowIndex == last && last > 0) CurrentRowIndex = last - 1; };
         }
 
         public void AddCol(Type type, string name, int width, bool primaryKey)

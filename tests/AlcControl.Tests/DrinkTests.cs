@@ -60,6 +60,10 @@ public class DrinkTests
             Assert.False(PanelShown(app));
             Assert.Equal(new[] { "", "", "" }, Fields(app));
             Assert.Equal(6, app.Rows("frmDrink", "tblDrinks").Length);
+            app.Click("frmDrink", "btnAdd");
+            Fill(app, "fernet", "40", "50");
+            Assert.Null(app.Click("frmDrink", "btnOK"));
+            Assert.Equal("fernet;40;50", app.Rows("frmDrink", "tblDrinks")[6]);
         }
     }
 
@@ -72,6 +76,9 @@ public class DrinkTests
             Assert.Null(app.Click("frmDrink", "btnEdit"));
             Assert.Equal("Upravit nápoj", app.Text("frmDrink", "lbAdd"));
             Assert.Equal(new[] { "Víno", "12", "200" }, Fields(app));
+            Fill(app, "Fernet", "12", "200");
+            Assert.Equal("Zadaný název je již použit!", app.Click("frmDrink", "btnOK"));
+            Assert.Null(app.Answer("OK"));
             Fill(app, "Víno bílé", "11", "250");
             Assert.Null(app.Click("frmDrink", "btnOK"));
             Assert.Equal(new[] { "Pivo 10°;4;500", "Pivo 12°;5;500", "Víno bílé;11;250", "Fernet;42;50", "Slivovice;53;20" },
@@ -91,6 +98,15 @@ public class DrinkTests
             app.Click("frmDrink", "btnDelete");
             Assert.Null(app.Answer("Yes"));
             Assert.Equal(new[] { "Pivo 10°;4;500", "Pivo 12°;5;500", "Víno;12;200", "Slivovice;53;20" }, app.Rows("frmDrink", "tblDrinks"));
+            app.Click("frmDrink", "btnDelete");
+            Assert.Null(app.Answer("Yes"));
+            Select(app, 0);
+            Assert.Equal("Skutečně smazat nápoj: Pivo 10°?", app.Click("frmDrink", "btnDelete"));
+            Assert.Null(app.Answer("Yes"));
+            Assert.Equal(new[] { "Pivo 12°;5;500", "Víno;12;200" }, app.Rows("frmDrink", "tblDrinks"));
+            for (int i = 0; i < 2; i++) { app.Click("frmDrink", "btnDelete"); app.Answer("Yes"); }
+            Assert.Equal("Není co smazat!", app.Click("frmDrink", "btnDelete"));
+            Assert.Null(app.Answer("OK"));
         }
     }
 

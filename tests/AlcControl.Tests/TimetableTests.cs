@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -66,6 +67,21 @@ public class TimetableTests
         }
     }
 
+    // The highest level and the time of sobriety that the report shows.
+    static string[] Report(App app) { return new[] { app.Text("frmReport", "lbMaxH"), app.Text("frmReport", "lbZTime") }; }
+
+    // Clicks the timetable's column header at x, as the user does.
+    static void Header(App app, int x)
+    {
+        app.Ui(() =>
+        {
+            DataGrid grid = App.Get<DataGrid>("frmTimetable", "tblTimetable");
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, 10, 0) });
+            return x;
+        });
+    }
+
     static Bitmap Screen(App app)
     {
         return app.Ui(() =>
@@ -94,15 +110,16 @@ public class TimetableTests
         using (App app = new App())
         {
             app.Click("frmBasic", "btnReport");
-            Assert.Equal(new[] { "-", "-" }, new[] { app.Text("frmReport", "lbMaxH"), app.Text("frmReport", "lbZTime") });
+            Assert.Equal(new[] { "-", "-" }, Report(app));
             app.Click("frmReport", "btnTimetable3");
             Add(app, 20, 0, 1);
             Assert.Null(app.Click("frmTimetable", "btnReport2"));
-            Assert.Equal(new[] { "0.33", "22:45" }, new[] { app.Text("frmReport", "lbMaxH"), app.Text("frmReport", "lbZTime") });
+            Assert.Equal(new[] { "0.33", "22:45" }, Report(app));
             app.Click("frmReport", "btnTimetable3");
             Add(app, 21, 0, 3);
+            Header(app, 120);
             Assert.Null(app.Click("frmTimetable", "btnReport2"));
-            Assert.Equal(new[] { "0.49", "1:05" }, new[] { app.Text("frmReport", "lbMaxH"), app.Text("frmReport", "lbZTime") });
+            Assert.Equal(new[] { "0.49", "1:05" }, Report(app));
 
             Bitmap shot = Screen(app);
             Assert.Equal(Color.White.ToArgb(), shot.GetPixel(230, 100).ToArgb());
@@ -122,7 +139,27 @@ public class TimetableTests
             Add(app, 23, 0, 1);
             Add(app, 1, 0, 1);
             app.Click("frmTimetable", "btnReport2");
-            Assert.Equal(new[] { "0.42", "4:31" }, new[] { app.Text("frmReport", "lbMaxH"), app.Text("frmReport", "lbZTime") });
+            Assert.Equal(new[] { "0.42", "4:31" }, Report(app));
+        }
+    }
+
+    [Fact]
+    public void ReportOfNoAlcoholEndsAtItsTimeAndNeedsAWeight()
+    {
+        using (App app = new App())
+        {
+            app.Click("frmBasic", "btnDrink");
+            app.Click("frmDrink", "btnAdd");
+            DrinkTests.Fill(app, "Nealko", "0", "500");
+            app.Click("frmDrink", "btnOK");
+            app.Click("frmDrink", "btnTimetable1");
+            Add(app, 20, 0, 5);
+            Assert.Null(app.Click("frmTimetable", "btnReport2"));
+            Assert.Equal(new[] { "0", "20:00" }, Report(app));
+            app.Ui(() => App.Get<TextBox>("frmBasic", "tbWeight").Text = "0");
+            app.Click("frmReport", "btnTimetable3");
+            Assert.Null(app.Click("frmTimetable", "btnReport2"));
+            Assert.Equal(new[] { "-", "-" }, Report(app));
         }
     }
 }

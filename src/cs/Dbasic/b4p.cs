@@ -315,7 +315,7 @@ namespace Dbasic
 			    if ((LCompareEqual(alcname, "") || Other.IsNumber(__main_tbdrinkna.Text) == "false" || Other.IsNumber(__main_tbdrinkno.Text) == "false")) {
 			      System.Windows.Forms.MessageBox.Show( "Data jsou neúplná nebo v nesprávném formátu!", "AlcControl 2.0",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Exclamation,System.Windows.Forms.MessageBoxDefaultButton.Button1);
 			    }
-			    else if (LCompareEqual(var__main_uniquename, "0") && LCompareEqual(var__main_add, "1")) {
+			    else if (LCompareEqual(var__main_uniquename, "0") && (LCompareEqual(var__main_add, "1") || alcname != (string)__main_tbldrinks.GetCell("Název", __main_tbldrinks.CurrentCell.RowNumber, true))) {
 			      System.Windows.Forms.MessageBox.Show( "Zadaný název je již použit!", "AlcControl 2.0",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Exclamation,System.Windows.Forms.MessageBoxDefaultButton.Button1);
 			      var__main_uniquename = "1";
 			    }
@@ -452,7 +452,10 @@ namespace Dbasic
 		private string __main_btndelete_click() {
 			  string returnValue;
 			  try {
-			    if (System.Windows.Forms.MessageBox.Show( "Skutečně smazat nápoj: " + ((string)__main_tbldrinks.GetCell("Název", __main_tbldrinks.CurrentCell.RowNumber, true)) + "?", "AlcControl 2.0",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes) {
+			    if (__main_tbldrinks.dataTable.DefaultView.Count == 0) {
+			      System.Windows.Forms.MessageBox.Show( "Není co smazat!", "AlcControl 2.0",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Exclamation,System.Windows.Forms.MessageBoxDefaultButton.Button1);
+			    }
+			    else if (System.Windows.Forms.MessageBox.Show( "Skutečně smazat nápoj: " + ((string)__main_tbldrinks.GetCell("Název", __main_tbldrinks.CurrentCell.RowNumber, true)) + "?", "AlcControl 2.0",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes) {
 			      __main_tbldrinks.dataTable.DefaultView[__main_tbldrinks.CurrentCell.RowNumber].Delete();
 			      __main_tbldrinks.dataTable.AcceptChanges();
 			      __main_tbltimetable.dataTable.Clear();

@@ -40,7 +40,7 @@ __main_btntimetable3.MyBitmap = Other.GetBitmapFromString(__main_ilicons[2]);
 __main_btnreport3.MyBitmap = Other.GetBitmapFromString(__main_ilicons[3]);
 __main_tblhladiny.dataTable.Clear();
 __main_tblhladiny.dataTable.AcceptChanges();
-if (__main_tbltimetable.dataTable.DefaultView.Count > (int)0)
+if (__main_tbltimetable.dataTable.DefaultView.Count > (int)0 && (__main_tbweight.Text == "" ? 0d : double.Parse(__main_tbweight.Text, cul)) > 0d)
 {
 bool genderFound;
 string genderCase;
@@ -162,7 +162,10 @@ __main_tblhladiny.dataTable.DefaultView.Sort = "LevelR DESC";
 __main_lbmaxh.Text = ((Math.Round((double)((double)(((double)__main_tblhladiny.GetCell("LevelR", (int)0, (bool)false)))), 2)).ToString(((CultureInfo)cul)));
 __main_tblhladiny.dataTable.DefaultView.Sort = "Time ASC";
 this.var__main_ztime = ((((double)(__main_tblhladiny.GetCell("Time", (int)(__main_tblhladiny.dataTable.DefaultView.Count - 1d), (bool)false))) + (((double)(__main_tblhladiny.GetCell("LevelR", (int)(__main_tblhladiny.dataTable.DefaultView.Count - 1d), (bool)false))) / (var__main_elimf == "" ? 0d : double.Parse(var__main_elimf, cul)))).ToString(((CultureInfo)cul)));
+if (!LCompareEqual(var__main_ztime, (string)__main_tblhladiny.GetCell("Time", (int)(__main_tblhladiny.dataTable.DefaultView.Count - 1d), (bool)true)))
+{
 __main_tblhladiny.AddRow((object)var__main_ztime, (object)"0", (object)"0");
+}
 if ((double)((var__main_ztime == "" ? 0d : double.Parse(var__main_ztime, cul))) > (double)(24.0))
 {
 var__main_ztime = (((var__main_ztime == "" ? 0d : double.Parse(var__main_ztime, cul)) - 24).ToString(((CultureInfo)cul)));
