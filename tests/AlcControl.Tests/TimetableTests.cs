@@ -22,15 +22,21 @@ public class TimetableTests
         return app.Click("frmTimetable", "btnAddD");
     }
 
+    // Adds a drink through the drink screen's panel.
+    static void AddDrink(App app, string name, string percent, string ml)
+    {
+        app.Click("frmBasic", "btnDrink");
+        app.Click("frmDrink", "btnAdd");
+        DrinkTests.Fill(app, name, percent, ml);
+        app.Click("frmDrink", "btnOK");
+    }
+
     [Fact]
     public void TimetablePresetsNowListsDrinksAndVolumesAndAddsRows()
     {
         using (App app = new App())
         {
-            app.Click("frmBasic", "btnDrink");
-            app.Click("frmDrink", "btnAdd");
-            DrinkTests.Fill(app, "Medovina", "13", "75");
-            app.Click("frmDrink", "btnOK");
+            AddDrink(app, "Medovina", "13", "75");
             DateTime before = DateTime.Now;
             app.Click("frmDrink", "btnTimetable1");
             DateTime after = DateTime.Now;
@@ -148,10 +154,7 @@ public class TimetableTests
     {
         using (App app = new App())
         {
-            app.Click("frmBasic", "btnDrink");
-            app.Click("frmDrink", "btnAdd");
-            DrinkTests.Fill(app, "Nealko", "0", "500");
-            app.Click("frmDrink", "btnOK");
+            AddDrink(app, "Nealko", "0", "500");
             app.Click("frmDrink", "btnTimetable1");
             Add(app, 20, 0, 5);
             Assert.Null(app.Click("frmTimetable", "btnReport2"));
