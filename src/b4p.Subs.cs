@@ -32,7 +32,7 @@ namespace Dbasic
 			  string alcsex = "";
 			  string linebuffer = "";
 			  string jednotkahmotnosti = "";
-			  string typptepu = "";
+			  string typpostavy = "";
 			  System.Collections.ArrayList alx;
 			  string htalX;
 			  System.Collections.ArrayList aly;
@@ -58,15 +58,13 @@ namespace Dbasic
 			    }
 			    if ((System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "alc.ini")) ).ToString((System.IFormatProvider)cul).ToLower(cul) == "true") {
 			      htStreams.Add("_main_c", new CStreamReader(System.IO.Path.Combine(b4pdir, "alc.ini"), System.Text.Encoding.UTF8));
-			      Dbasic.b4p gc0deRef = this;
-			      string stemp3102gc0deRef = ((System.IO.StreamReader)htStreams[("_main_c")]).ReadLine();
-			      linebuffer = stemp3102gc0deRef;
-			      gc0deRef.var__main_r = ((stemp3102gc0deRef == null)?"@eof@" : linebuffer);
+			      linebuffer = ((System.IO.StreamReader)htStreams[("_main_c")]).ReadLine();
+			      var__main_r = ((linebuffer == null)?"@eof@" : linebuffer);
 			      var__main_ini = var__main_r.Split(";".ToCharArray());
 			      __main_cbgender.SelectedIndex    = (int)(( alcsex = ((string[])var__main_ini)[0]) == null ? 0d : double.Parse(alcsex == "" ? "0" : alcsex, (System.IFormatProvider)cul));
 			      __main_tbweight.Text             = (((string[])var__main_ini)[1]);
 			      __main_cbjednotkah.SelectedIndex = (int)(( jednotkahmotnosti = ((string[])var__main_ini)[2]) == null ? 0d : double.Parse(jednotkahmotnosti == "" ? "0" : jednotkahmotnosti, (System.IFormatProvider)cul));
-			      __main_cbbodytype.SelectedIndex  = (int)(( typptepu = ((string[])var__main_ini)[3]) == null ? 0d : double.Parse(typptepu == "" ? "0" : typptepu, (System.IFormatProvider)cul));
+			      __main_cbbodytype.SelectedIndex  = (int)(( typpostavy = ((string[])var__main_ini)[3]) == null ? 0d : double.Parse(typpostavy == "" ? "0" : typpostavy, (System.IFormatProvider)cul));
 			      if (htStreams.Contains("_main_c")) {
 			        ((IStream)htStreams[("_main_c")]).Close();
 			        htStreams.Remove("_main_c");
@@ -154,9 +152,9 @@ namespace Dbasic
 		private string __main_frmtimetable_show() {
 			  string returnValue;
 			  string i = "";
-			  double countriz = 0;
-			  double countrx = 0;
-			  double nriz, nrx;
+			  double counter = 0;
+			  double volumeCounter = 0;
+			  double last, volumeLast;
 			  try {
 			    htControls.Remove("__main_flb");
 			    __main_flb = new FormLib.FormLib((System.Windows.Forms.Form)CEnhancedObject.GetControlStringOrRef("main", "frmTimetable"), this);
@@ -184,52 +182,52 @@ namespace Dbasic
 			    __main_objemy.Add("200")    ;
 			    __main_objemy.Add("300")    ;
 			    __main_objemy.Add("500")    ;
-			    nriz = (__main_tbldrinks.dataTable.DefaultView.Count - 1);
-			    for (countriz = 0; countriz <= nriz; countriz += 1) {
+			    last = (__main_tbldrinks.dataTable.DefaultView.Count - 1);
+			    for (counter = 0; counter <= last; counter += 1) {
 			      var__main_uniqueobjem = "1";
-			      nrx = (__main_objemy.Count - 1);
-			      for (countrx = 0; countrx <= nrx; countrx += 1) {
-			        if (((string)__main_tbldrinks.GetCell("[ml]", (int)countriz, true) == __main_objemy[(int)countrx].ToString())) {
+			      volumeLast = (__main_objemy.Count - 1);
+			      for (volumeCounter = 0; volumeCounter <= volumeLast; volumeCounter += 1) {
+			        if (((string)__main_tbldrinks.GetCell("[ml]", (int)counter, true) == __main_objemy[(int)volumeCounter].ToString())) {
 			          var__main_uniqueobjem = "0";
 			        }
 			      }
 			      if (LCompareEqual(var__main_uniqueobjem, "1")) {
 			        __main_objemy.Add(
-			        ((string)__main_tbldrinks.GetCell("[ml]", (int)countriz, true)));
+			        ((string)__main_tbldrinks.GetCell("[ml]", (int)counter, true)));
 			      }
 			    }
 			    __main_objemy.Sort(Other.GetComparar(2));
 			    
 			    
-			    nriz = (__main_tbldrinks.dataTable.DefaultView.Count - 1);
-			    for (countriz = 0; countriz <= nriz; countriz += 1) {
+			    last = (__main_tbldrinks.dataTable.DefaultView.Count - 1);
+			    for (counter = 0; counter <= last; counter += 1) {
 			      __main_cbnapoj.Items.Add(
-			    ((string)__main_tbldrinks.GetCell("Název", (int)countriz, true)));
+			    ((string)__main_tbldrinks.GetCell("Název", (int)counter, true)));
 			    }
-			    nriz = 23;
-			    for (countriz = 0; countriz <= nriz; countriz += 1) {
-			      if ((__main_cbhh.Items[(int)countriz]).ToString() == System.DateTime.Now.Hour.ToString((System.IFormatProvider)cul)) {
-			        __main_cbhh.SelectedIndex = (int)countriz;
+			    last = 23;
+			    for (counter = 0; counter <= last; counter += 1) {
+			      if ((__main_cbhh.Items[(int)counter]).ToString() == System.DateTime.Now.Hour.ToString((System.IFormatProvider)cul)) {
+			        __main_cbhh.SelectedIndex = (int)counter;
 			      }
 			    }
-			    nriz = 11;
-			    for (countriz = 0; countriz <= nriz; countriz += 1) {
+			    last = 11;
+			    for (counter = 0; counter <= last; counter += 1) {
 			      i = (System.Math.Floor((System.DateTime.Now.Minute / 5d)) * 5).ToString((System.IFormatProvider)cul);
-			      if (RCompareEqual((__main_cbmm.Items[(int)countriz]).ToString(),i)) {
-			        __main_cbmm.SelectedIndex = (int)countriz;
+			      if (RCompareEqual((__main_cbmm.Items[(int)counter]).ToString(),i)) {
+			        __main_cbmm.SelectedIndex = (int)counter;
 			      }
 			    }
 			    __main_cbobjem.Items.Clear();
-			    nriz = (__main_objemy.Count - 1);
-			    for (countriz = 0; countriz <= nriz; countriz += 1) {
+			    last = (__main_objemy.Count - 1);
+			    for (counter = 0; counter <= last; counter += 1) {
 			      __main_cbobjem.Items.Add(
-			      __main_objemy[(int)countriz].ToString());
+			      __main_objemy[(int)counter].ToString());
 			    }
 			    if ((__main_tbltimetable.dataTable.DefaultView.Count > 0)) {
-			      nrx = (__main_cbnapoj.Items.Count - 1);
-			      for (countriz = 0; countriz <= nrx; countriz += 1) {
-			        if (((string)__main_tbltimetable.GetCell("Nápoj", (int)((__main_tbltimetable.dataTable.DefaultView.Count - 1)), true) == (__main_cbnapoj.Items[(int)countriz]).ToString())) {
-			          __main_cbnapoj.SelectedIndex = (int)countriz;
+			      last = (__main_cbnapoj.Items.Count - 1);
+			      for (counter = 0; counter <= last; counter += 1) {
+			        if (((string)__main_tbltimetable.GetCell("Nápoj", (int)((__main_tbltimetable.dataTable.DefaultView.Count - 1)), true) == (__main_cbnapoj.Items[(int)counter]).ToString())) {
+			          __main_cbnapoj.SelectedIndex = (int)counter;
 			        }
 			      }
 			    }
@@ -299,16 +297,16 @@ namespace Dbasic
 			}
 		private string __main_btnok_click() {
 			  string alcname = "";
-			  double countriz;
-			  double nriz;
+			  double counter;
+			  double last;
 			  string returnValue;
 			  try {
 			    __main_tbdrinkna.Text = (__main_tbdrinkna.Text.Replace(",", "."));
 			    alcname = (__main_tbdrinknn.Text);
 			    var__main_uniquename = "1";
-			    nriz = (__main_tbldrinks.dataTable.DefaultView.Count - 1);
-			    for (countriz = 0; countriz <= nriz; countriz += 1) {
-			      if (LCompareEqual(alcname, ((string)__main_tbldrinks.GetCell("Název", (int)countriz, true)))) {
+			    last = (__main_tbldrinks.dataTable.DefaultView.Count - 1);
+			    for (counter = 0; counter <= last; counter += 1) {
+			      if (LCompareEqual(alcname, ((string)__main_tbldrinks.GetCell("Název", (int)counter, true)))) {
 			        var__main_uniquename = "0";
 			      }
 			    }

@@ -37,9 +37,9 @@ namespace Dbasic
 				__main_cbobjem.SelectedIndex = (int)((objem == null || objem == "") ? (double)(0) : Double.Parse(objem,cul));
 				return "";
 			}
-			catch (Exception __dummyCatchVar0)
+			catch (Exception ex)
 			{
-				ShowError(__dummyCatchVar0,"__main_cbnapoj_selectionchanged");
+				ShowError(ex,"__main_cbnapoj_selectionchanged");
 				return "";
 			}
 		}
@@ -55,9 +55,9 @@ namespace Dbasic
 				else CloseProgram();
 				return "";
 			}
-			catch (Exception __dummyCatchVar1)
+			catch (Exception ex)
 			{
-				ShowError(__dummyCatchVar1,"__main_mnexit2_click");
+				ShowError(ex,"__main_mnexit2_click");
 				return "";
 			}
 		}
@@ -73,9 +73,9 @@ namespace Dbasic
 				else CloseProgram();
 				return "";
 			}
-			catch (Exception __dummyCatchVar2)
+			catch (Exception ex)
 			{
-				ShowError(__dummyCatchVar2,"__main_frmtimetable_close");
+				ShowError(ex,"__main_frmtimetable_close");
 				return "";
 			}
 		}
@@ -108,9 +108,9 @@ namespace Dbasic
 				}
 				return "";
 			}
-			catch (Exception __dummyCatchVar3)
+			catch (Exception ex)
 			{
-				ShowError(__dummyCatchVar3,"__main_btndeleted_click");
+				ShowError(ex,"__main_btndeleted_click");
 				return "";
 			}
 		}
