@@ -46,8 +46,8 @@ namespace Dbasic
 			    __main_tbldrinks.AddCol(typeof(string), "Název",92,true);
 			    __main_tbldrinks.AddCol(typeof(double), "%",30,false);
 			    __main_tbldrinks.AddCol(typeof(double), "[ml]",45,false);
-			    if ((System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "drinks.csv")) ).ToString((System.IFormatProvider)cul).ToLower(cul) == "true") {
-			      __main_tbldrinks.LoadCSV( "drinks.csv", ";"[0], bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)));
+			    if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "drinks.csv"))) {
+			      __main_tbldrinks.LoadCSV( "drinks.csv", ';', false, false);
 			    }
 			    else {
 			      __main_tbldrinks.AddRow(new object[]{"Pivo 10°","4","500"});
@@ -56,15 +56,15 @@ namespace Dbasic
 			      __main_tbldrinks.AddRow(new object[]{"Fernet","42","50"});
 			      __main_tbldrinks.AddRow(new object[]{"Slivovice","53","20"});
 			    }
-			    if ((System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "alc.ini")) ).ToString((System.IFormatProvider)cul).ToLower(cul) == "true") {
+			    if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "alc.ini"))) {
 			      htStreams.Add("_main_c", new CStreamReader(System.IO.Path.Combine(b4pdir, "alc.ini"), System.Text.Encoding.UTF8));
 			      linebuffer = ((System.IO.StreamReader)htStreams[("_main_c")]).ReadLine();
 			      var__main_r = ((linebuffer == null)?"@eof@" : linebuffer);
 			      var__main_ini = var__main_r.Split(";".ToCharArray());
-			      __main_cbgender.SelectedIndex    = (int)(( alcsex = ((string[])var__main_ini)[0]) == null ? 0d : double.Parse(alcsex == "" ? "0" : alcsex, (System.IFormatProvider)cul));
+			      __main_cbgender.SelectedIndex    = (int)(( alcsex = ((string[])var__main_ini)[0]) == null ? 0d : double.Parse(alcsex == "" ? "0" : alcsex, cul));
 			      __main_tbweight.Text             = (((string[])var__main_ini)[1]);
-			      __main_cbjednotkah.SelectedIndex = (int)(( jednotkahmotnosti = ((string[])var__main_ini)[2]) == null ? 0d : double.Parse(jednotkahmotnosti == "" ? "0" : jednotkahmotnosti, (System.IFormatProvider)cul));
-			      __main_cbbodytype.SelectedIndex  = (int)(( typpostavy = ((string[])var__main_ini)[3]) == null ? 0d : double.Parse(typpostavy == "" ? "0" : typpostavy, (System.IFormatProvider)cul));
+			      __main_cbjednotkah.SelectedIndex = (int)(( jednotkahmotnosti = ((string[])var__main_ini)[2]) == null ? 0d : double.Parse(jednotkahmotnosti == "" ? "0" : jednotkahmotnosti, cul));
+			      __main_cbbodytype.SelectedIndex  = (int)(( typpostavy = ((string[])var__main_ini)[3]) == null ? 0d : double.Parse(typpostavy == "" ? "0" : typpostavy, cul));
 			      if (htStreams.Contains("_main_c")) {
 			        ((IStream)htStreams[("_main_c")]).Close();
 			        htStreams.Remove("_main_c");
@@ -84,13 +84,13 @@ namespace Dbasic
 			    __main_tblhladiny.AddCol(typeof(double), "Level",50,false);
 			    __main_tblhladiny.AddCol(typeof(double), "LevelR",50,false);
 			    alx = new System.Collections.ArrayList();
-			    htalX = (new string[]{"_" , Other.FixRuntimeControlName("alX" , "main").ToLower(cul)}[0] + new string[]{"_" , Other.FixRuntimeControlName("alX" , "main").ToLower(cul)}[1]);
+			    htalX = "_" + Other.FixRuntimeControlName("alX" , "main").ToLower(cul);
 			    if (htControls.Contains(htalX)) {
 			      htControls.Remove(htalX);
 			    }
 			    htControls.Add(htalX, alx);
 			    aly = new System.Collections.ArrayList();
-			    htalY = (new string[]{"_" , Other.FixRuntimeControlName("alY" , "main").ToLower(cul)}[0] + new string[]{"_" , Other.FixRuntimeControlName("alY" , "main").ToLower(cul)}[1]);
+			    htalY = "_" + Other.FixRuntimeControlName("alY" , "main").ToLower(cul);
 			    if (htControls.Contains(htalY)) {
 			      htControls.Remove(htalY);
 			    }
@@ -104,13 +104,13 @@ namespace Dbasic
 			    ((System.Collections.ArrayList)htControls["__main_alx"]).Add("0");
 			    ((System.Collections.ArrayList)htControls["__main_aly"]).Add("180");
 			    pozx = new System.Collections.ArrayList();
-			    htpozX = (new string[]{"_" , Other.FixRuntimeControlName("pozX" , "main").ToLower(cul)}[0] + new string[]{"_" , Other.FixRuntimeControlName("pozX" , "main").ToLower(cul)}[1]);
+			    htpozX = "_" + Other.FixRuntimeControlName("pozX" , "main").ToLower(cul);
 			    if (htControls.Contains(htpozX)) {
 			      htControls.Remove(htpozX);
 			    }
 			    htControls.Add(htpozX, pozx);
 			    pozy = new System.Collections.ArrayList();
-			    htpozY = (new string[]{"_" , Other.FixRuntimeControlName("pozY" , "main").ToLower(cul)}[0] + new string[]{"_" , Other.FixRuntimeControlName("pozY" , "main").ToLower(cul)}[1]);
+			    htpozY = "_" + Other.FixRuntimeControlName("pozY" , "main").ToLower(cul);
 			    if (htControls.Contains(htpozY)) {
 			      htControls.Remove(htpozY);
 			    }
@@ -206,13 +206,13 @@ namespace Dbasic
 			    }
 			    last = 23;
 			    for (counter = 0; counter <= last; counter += 1) {
-			      if ((__main_cbhh.Items[(int)counter]).ToString() == System.DateTime.Now.Hour.ToString((System.IFormatProvider)cul)) {
+			      if ((__main_cbhh.Items[(int)counter]).ToString() == System.DateTime.Now.Hour.ToString(cul)) {
 			        __main_cbhh.SelectedIndex = (int)counter;
 			      }
 			    }
 			    last = 11;
 			    for (counter = 0; counter <= last; counter += 1) {
-			      i = (System.Math.Floor((System.DateTime.Now.Minute / 5d)) * 5).ToString((System.IFormatProvider)cul);
+			      i = (System.Math.Floor((System.DateTime.Now.Minute / 5d)) * 5).ToString(cul);
 			      if (RCompareEqual((__main_cbmm.Items[(int)counter]).ToString(),i)) {
 			        __main_cbmm.SelectedIndex = (int)counter;
 			      }

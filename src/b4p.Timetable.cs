@@ -86,7 +86,7 @@ namespace Dbasic
 			try
 			{
 				/* If tbltimetable.DataView.Count = "0" Then */
-				if (__main_tbltimetable.dataTable.DefaultView.Count.ToString(cul) == "0")
+				if (__main_tbltimetable.dataTable.DefaultView.Count == 0)
 				{
 					/* Msgbox("Není co smazat!", "AlcControl 2.0") */
 					MessageBox.Show("Není co smazat!",
@@ -95,14 +95,14 @@ namespace Dbasic
 					MessageBoxDefaultButton.Button1);
 				/* Else if Msgbox("Skutečně smazat nápoj: " & tbltimetable.GetCell("Nápoj", tbltimetable.CurrentCell.RowNumber, True) & "?",*/
 				}
-				else if (MessageBox.Show("Skutečně smazat nápoj: " + (string)__main_tbltimetable.GetCell("Nápoj",(int)((double)__main_tbltimetable.CurrentCell.RowNumber),true)+ "?",
+				else if (MessageBox.Show("Skutečně smazat nápoj: " + (string)__main_tbltimetable.GetCell("Nápoj",__main_tbltimetable.CurrentCell.RowNumber,true)+ "?",
 				"AlcControl 2.0", MessageBoxButtons.YesNo,
 				MessageBoxIcon.Question,
 				MessageBoxDefaultButton.Button1) == DialogResult.Yes)
 				{
 				/* 						"AlcControl 2.0", MsgBoxStyle.QuestionCancelOk) = vbOk Then */
 					/* tbltimetable.DataView[tbltimetable.CurrentCell.RowNumber].Delete// */
-					__main_tbltimetable.dataTable.DefaultView[(int)((double)__main_tbltimetable.CurrentCell.RowNumber)].Delete();
+					__main_tbltimetable.dataTable.DefaultView[__main_tbltimetable.CurrentCell.RowNumber].Delete();
 					__main_tbltimetable.dataTable.AcceptChanges();
 				/* End If */
 				}

@@ -236,9 +236,9 @@ return "";}
 string __main_frmbasic_close() {
 string sC="";
 try{
-if(((int)MessageBox.Show("Ukončit aplikaci AlcControl 2.0?","AlcControl 2.0",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1)).ToString(cul)=="6"){
-__main_tbldrinks.SaveCSV("drinks.csv",";"[0],bool.Parse("False".ToLower(cul)));
-if(__main_cbxini.Checked.ToString(cul).ToLower(cul)=="true"){
+if(MessageBox.Show("Ukončit aplikaci AlcControl 2.0?","AlcControl 2.0",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1)==DialogResult.Yes){
+__main_tbldrinks.SaveCSV("drinks.csv",';',false);
+if(__main_cbxini.Checked){
 htStreams.Add("_main_w",new CStreamWriter(System.IO.Path.Combine(b4pdir,"alc.ini"),false,System.Text.Encoding.UTF8));
 sC=__main_cbgender.SelectedIndex.ToString(cul)+";"+__main_tbweight.Text+";"+__main_cbjednotkah.SelectedIndex.ToString(cul)+";"+__main_cbbodytype.SelectedIndex.ToString(cul);
 ((StreamWriter)htStreams["_main_w"]).WriteLine(sC);
@@ -254,7 +254,7 @@ return "";
 string __main_tbweight_lostfocus() {
 try{__main_tbweight.Text=__main_tbweight.Text.Replace(",",".");
 if(Other.IsNumber(__main_tbweight.Text)=="false"){
-MessageBox.Show("Zadaná hmotnost není číslo!","AlcControl 2.0",MessageBoxButtons.OK,MessageBoxIcon.Warning,MessageBoxDefaultButton.Button1).ToString(cul);
+MessageBox.Show("Zadaná hmotnost není číslo!","AlcControl 2.0",MessageBoxButtons.OK,MessageBoxIcon.Warning,MessageBoxDefaultButton.Button1);
 }else{inputPanel.Enabled=bool.Parse("False".ToLower(cul));
 }return "";
 }catch(Exception _ex){ShowError(_ex,"__main_tbweight_lostfocus");return "";}}
