@@ -25,10 +25,10 @@ htControls.Remove("__main_flb");
 __main_flb = new FormLib.FormLib((Form)CEnhancedObject.GetControlStringOrRef("main", "frmReport"), this);
 htControls.Add("__main_flb", __main_flb);
 if (!CEnhancedObject.htShemotAzamim.Contains(__main_flb)){CEnhancedObject.htShemotAzamim.Add(__main_flb, "__main_flb");}
-__main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main", "lbReport"), bool.Parse("True".ToLower(cul)), bool.Parse("False".ToLower(cul)), bool.Parse("False".ToLower(cul)), bool.Parse("False".ToLower(cul)));
-__main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main", "lbMaxH"), bool.Parse("True".ToLower(cul)), bool.Parse("False".ToLower(cul)), bool.Parse("False".ToLower(cul)), bool.Parse("False".ToLower(cul)));
-__main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main", "lbZTime"), bool.Parse("True".ToLower(cul)), bool.Parse("False".ToLower(cul)), bool.Parse("False".ToLower(cul)), bool.Parse("False".ToLower(cul)));
-__main_frmreport.ForeLayer = bool.Parse("True".ToLower(cul));
+__main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main", "lbReport"), true, false, false, false);
+__main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main", "lbMaxH"), true, false, false, false);
+__main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main", "lbZTime"), true, false, false, false);
+__main_frmreport.ForeLayer = true;
 __main_frmreport.line(__main_frmreport.foreGraphics, 0, 27, 240, 27, Color.FromArgb((int)166, (int)210, (int)255), false, false);
 __main_frmreport.line(__main_frmreport.foreGraphics, 0, 28, 240, 28, Color.FromArgb((int)166, (int)210, (int)255), false, false);
 __main_frmreport.line(__main_frmreport.foreGraphics, 0, 182, 240, 182, Color.FromArgb((int)166, (int)210, (int)255), false, false);

@@ -13,9 +13,9 @@ namespace Dbasic
 		private string __main_btnadd_click() {
 			  try {
 			    var__main_add = "1";
-			    __main_plokno.Visible = bool.Parse("true".ToLower(cul));
+			    __main_plokno.Visible = true;
 			    __main_lbadd.Text = "Přidat nápoj";
-			    inputPanel.Enabled = bool.Parse("true".ToLower(cul));
+			    inputPanel.Enabled = true;
 			    return "";
 			  }
 			  catch (System.Exception e) { ShowError(e, "__main_btnadd_click"); return ""; }
@@ -162,8 +162,8 @@ namespace Dbasic
 			    if (CEnhancedObject.htShemotAzamim.Contains(__main_flb) == false) {
 			      CEnhancedObject.htShemotAzamim.Add(__main_flb, "__main_flb");
 			    }
-			    __main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main", "lbTimetable") , bool.Parse("true".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)));
-			    __main_frmtimetable.ForeLayer = bool.Parse("true".ToLower(cul));
+			    __main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main", "lbTimetable") , true, false, false, false);
+			    __main_frmtimetable.ForeLayer = true;
 			    __main_frmtimetable.line(__main_frmtimetable.foreGraphics, 0, 27, 240, 27, System.Drawing.Color.FromArgb(166, 210, 255), false, false);
 			    __main_frmtimetable.line(__main_frmtimetable.foreGraphics, 0, 28, 240, 28, System.Drawing.Color.FromArgb(166, 210, 255), false, false);
 			    __main_frmtimetable.line(__main_frmtimetable.foreGraphics, 0, 64, 240, 64, System.Drawing.Color.FromArgb(166, 210, 255), false, false);
@@ -278,9 +278,9 @@ namespace Dbasic
 			    if (CEnhancedObject.htShemotAzamim.Contains(__main_flb) == false) {
 			      CEnhancedObject.htShemotAzamim.Add(__main_flb, "__main_flb");
 			    }
-			    __main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main", "lbAbout") , bool.Parse("true".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)));
-			    __main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main", "lbAlc") , bool.Parse("true".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)));
-			    __main_frmabout.ForeLayer = bool.Parse("true".ToLower(cul));
+			    __main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main", "lbAbout") , true, false, false, false);
+			    __main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main", "lbAlc") , true, false, false, false);
+			    __main_frmabout.ForeLayer = true;
 			    __main_frmabout.line(__main_frmabout.foreGraphics, 0, 28, 240, 28, System.Drawing.Color.FromArgb(166, 210, 255), false, false);
 			    __main_frmabout.line(__main_frmabout.foreGraphics, 0, 27, 240, 27, System.Drawing.Color.FromArgb(166, 210, 255), false, false);
 			    
@@ -330,8 +330,8 @@ namespace Dbasic
 			      __main_tbdrinkna.Text = ("");
 			      __main_tbdrinkno.Text = ("");
 			      
-			      __main_plokno.Visible = bool.Parse("false".ToLower(cul));
-			      inputPanel.Enabled = bool.Parse("false".ToLower(cul));
+			      __main_plokno.Visible = false;
+			      inputPanel.Enabled = false;
 			      var__main_add = "0";
 			      __main_tbltimetable.dataTable.Clear();
 			      __main_tbltimetable.dataTable.AcceptChanges();
@@ -352,9 +352,9 @@ namespace Dbasic
 			    if (CEnhancedObject.htShemotAzamim.Contains(__main_flb) == false) {
 			      CEnhancedObject.htShemotAzamim.Add(__main_flb, "__main_flb");
 			    }
-			    __main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main", "lbBasic") , bool.Parse("true".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)));
-			    __main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main", "lbAdd") , bool.Parse("true".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)));
-			    __main_frmbasic.ForeLayer = bool.Parse("true".ToLower(cul));
+			    __main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main", "lbBasic") , true, false, false, false);
+			    __main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main", "lbAdd") , true, false, false, false);
+			    __main_frmbasic.ForeLayer = true;
 			    __main_frmbasic.line(__main_frmbasic.foreGraphics, 0, 28, 240, 28, System.Drawing.Color.FromArgb(166, 210, 255), false, false);
 			    __main_frmbasic.line(__main_frmbasic.foreGraphics, 0, 27, 240, 27, System.Drawing.Color.FromArgb(166, 210, 255), false, false);
 			    __main_frmbasic.line(__main_frmbasic.foreGraphics, 0, 145, 240, 145, System.Drawing.Color.FromArgb(166, 210, 255), false, false);
@@ -409,7 +409,7 @@ namespace Dbasic
 			}
 		private string __main_tbweight_gotfocus() {
 			  try {
-			    inputPanel.Enabled = bool.Parse("true".ToLower(cul));
+			    inputPanel.Enabled = true;
 			    return "";
 			  }
 			  catch (System.Exception e) { ShowError(e, "__main_tbweight_gotfocus"); return ""; }
@@ -469,8 +469,8 @@ namespace Dbasic
 		private string __main_btnedit_click() {
 			  string returnValue;
 			  try {
-			    inputPanel.Enabled = bool.Parse("true".ToLower(cul));
-			    __main_plokno.Visible = bool.Parse("true".ToLower(cul));
+			    inputPanel.Enabled = true;
+			    __main_plokno.Visible = true;
 			    __main_lbadd.Text = "Upravit nápoj";
 			    __main_tbdrinknn.Text = ((string)__main_tbldrinks.GetCell("Název", __main_tbldrinks.CurrentCell.RowNumber, true));
 			    __main_tbdrinkna.Text = ((string)__main_tbldrinks.GetCell("%", __main_tbldrinks.CurrentCell.RowNumber, true));

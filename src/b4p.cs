@@ -244,7 +244,7 @@ sC=__main_cbgender.SelectedIndex.ToString(cul)+";"+__main_tbweight.Text+";"+__ma
 ((StreamWriter)htStreams["_main_w"]).WriteLine(sC);
 if(htStreams.Contains("_main_w")){((IStream)htStreams["_main_w"]).Close();htStreams.Remove("_main_w");GC.Collect();}
 }
-}else{__main_frmbasic.cancelClose=bool.Parse("True".ToLower(cul));}
+}else{__main_frmbasic.cancelClose=true;}
 return "";
 }catch(Exception _ex){ShowError(_ex,"__main_frmbasic_close");return "";}}
 string __main_btntimetable3_click() {
@@ -255,16 +255,16 @@ string __main_tbweight_lostfocus() {
 try{__main_tbweight.Text=__main_tbweight.Text.Replace(",",".");
 if(Other.IsNumber(__main_tbweight.Text)=="false"){
 MessageBox.Show("Zadaná hmotnost není číslo!","AlcControl 2.0",MessageBoxButtons.OK,MessageBoxIcon.Warning,MessageBoxDefaultButton.Button1);
-}else{inputPanel.Enabled=bool.Parse("False".ToLower(cul));
+}else{inputPanel.Enabled=false;
 }return "";
 }catch(Exception _ex){ShowError(_ex,"__main_tbweight_lostfocus");return "";}}
 string __main_btnclose_click() {
-try{__main_plokno.Visible=bool.Parse("False".ToLower(cul));
+try{__main_plokno.Visible=false;
 __main_tbdrinknn.Text="";
 __main_tbdrinkna.Text="";
 __main_tbdrinkno.Text="";
 var__main_add="0";
-inputPanel.Enabled=bool.Parse("False".ToLower(cul));
+inputPanel.Enabled=false;
 return "";
 }catch(Exception _ex){ShowError(_ex,"__main_btnclose_click");return "";}}
 string __main_mnabout3_click() {
@@ -288,10 +288,10 @@ try{htControls.Remove("__main_flb");
 __main_flb=new FormLib.FormLib((Form)CEnhancedObject.GetControlStringOrRef("main","frmDrink"),this);
 htControls.Add("__main_flb",__main_flb);
 if(!CEnhancedObject.htShemotAzamim.Contains(__main_flb)){CEnhancedObject.htShemotAzamim.Add(__main_flb,"__main_flb");}
-__main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main","lbDrinks"),bool.Parse("True".ToLower(cul)),bool.Parse("False".ToLower(cul)),bool.Parse("False".ToLower(cul)),bool.Parse("False".ToLower(cul)));
-__main_frmdrink.ForeLayer=bool.Parse("True".ToLower(cul));
-__main_frmdrink.line(__main_frmdrink.foreGraphics,Convert.ToInt32(0),Convert.ToInt32(28),Convert.ToInt32(240),Convert.ToInt32(28),Color.FromArgb(Convert.ToInt32(166),Convert.ToInt32(210),Convert.ToInt32(255)),bool.Parse("False".ToLower(cul)),bool.Parse("False".ToLower(cul)));
-__main_frmdrink.line(__main_frmdrink.foreGraphics,Convert.ToInt32(0),Convert.ToInt32(27),Convert.ToInt32(240),Convert.ToInt32(27),Color.FromArgb(Convert.ToInt32(166),Convert.ToInt32(210),Convert.ToInt32(255)),bool.Parse("False".ToLower(cul)),bool.Parse("False".ToLower(cul)));
+__main_flb.SetFontStyle(CEnhancedObject.GetControlStringOrRef("main","lbDrinks"),true,false,false,false);
+__main_frmdrink.ForeLayer=true;
+__main_frmdrink.line(__main_frmdrink.foreGraphics,0,28,240,28,Color.FromArgb(166,210,255),false,false);
+__main_frmdrink.line(__main_frmdrink.foreGraphics,0,27,240,27,Color.FromArgb(166,210,255),false,false);
 __main_btnbasic1.MyBitmap=Other.GetBitmapFromString(__main_ilicons[Convert.ToInt32("0")]);
 __main_btndrink1.MyBitmap=Other.GetBitmapFromString(__main_ilicons[Convert.ToInt32("1")]);
 __main_btntimetable1.MyBitmap=Other.GetBitmapFromString(__main_ilicons[Convert.ToInt32("2")]);
